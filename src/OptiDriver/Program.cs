@@ -1,0 +1,2 @@
+using System;using System.Collections;using System.Collections.Generic;using System.Data;using System.Diagnostics;using System.Drawing;using System.Linq;using System.Text;using System.Windows.Forms;
+namespace OptiDriver{static class Program{[STAThread]static void Main(string[] args){Application.EnableVisualStyles();Application.SetCompatibleTextRenderingDefault(false);Application.Run(new Form1(args));}}}
