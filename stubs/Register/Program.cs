@@ -23,7 +23,6 @@ namespace Register{
 			int n=stream.Read(buf,0,buf.Length);
 			if(n<=0) return;
 			string req=Encoding.ASCII.GetString(buf,0,n);
-			Console.WriteLine(req);
 			if(req=="U"){ 
 				stream.WriteByte(49);
 				StreamReader sr=new StreamReader(stream,Encoding.ASCII);

@@ -9,9 +9,9 @@ namespace OptiDriver.Tests{
 			while(!Directory.Exists(Path.Combine(d,"src","OptiDriver"))) d=Path.GetDirectoryName(d);
 			return d;
 		}
-		public string Path1(string name){ return Path.Combine(Dir,name);}
+		public string FilePath(string name){ return Path.Combine(Dir,name);}
 		public void Run(string commands,params string[] args){ 
-			if(commands!=null) File.WriteAllText(Path1(args.Length>0?args[0]:"OptiDriver.cmd"),commands);
+			if(commands!=null) File.WriteAllText(FilePath(args.Length>0?args[0]:"OptiDriver.cmd"),commands);
 			ProcessStartInfo psi=new ProcessStartInfo("mono"){ WorkingDirectory=Dir};
 			psi.ArgumentList.Add(Path.Combine(Root,"src","OptiDriver","bin","Debug","net48","OptiDriver.exe"));
 			foreach(string a in args) psi.ArgumentList.Add(a);
@@ -23,7 +23,7 @@ namespace OptiDriver.Tests{
 		}
 		// The log's lines without their time stamps.
 		public string[] Log(string name="OptiDriver.log"){ 
-			return File.ReadAllLines(Path1(name)).Select(l => l.Substring(l.IndexOf(',')+1)).ToArray();
+			return File.ReadAllLines(FilePath(name)).Select(l => l.Substring(l.IndexOf(',')+1)).ToArray();
 		}
 		public static int FreePort(){ 
 			TcpListener l=new TcpListener(IPAddress.Loopback,0);
@@ -33,11 +33,11 @@ namespace OptiDriver.Tests{
 		// Starts the register stand-in on a free loopback port, its data in the folder "reg".
 		public Process StartRegister(out int port){ 
 			port=FreePort();
-			Directory.CreateDirectory(Path1("reg"));
+			Directory.CreateDirectory(FilePath("reg"));
 			ProcessStartInfo psi=new ProcessStartInfo("dotnet"){ RedirectStandardOutput=true};
 			psi.ArgumentList.Add(Path.Combine(Root,"stubs","Register","bin","Debug","net10.0","Register.dll"));
 			psi.ArgumentList.Add(port.ToString());
-			psi.ArgumentList.Add(Path1("reg"));
+			psi.ArgumentList.Add(FilePath("reg"));
 			Process p=Process.Start(psi);
 			p.StandardOutput.ReadLine();
 			return p;

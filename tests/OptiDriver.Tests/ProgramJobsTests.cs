@@ -19,7 +19,7 @@ namespace OptiDriver.Tests{
 		public void TwoArgumentsNameTheCommandFileAndTheLog(){ 
 			drv.Run("VISIBLE=0\nENDFILE=1\n","my.cmd","my.log");
 			Assert.Equal("VISIBLE,0,0,OK",drv.Log("my.log")[1]);
-			Assert.Equal("0",File.ReadAllText(drv.Path1("my.log.end")).Trim());
+			Assert.Equal("0",File.ReadAllText(drv.FilePath("my.log.end")).Trim());
 		}
 		[Fact]
 		public void MissingCommandFileIsLoggedWithResultTwo(){ 
@@ -32,14 +32,14 @@ namespace OptiDriver.Tests{
 			string[] log=drv.Log();
 			Assert.Equal("WAIT,x,1,Invalid command",log[4]);
 			Assert.Equal("END,Processing ended,0,OK",log[5]);
-			Assert.Equal("1",File.ReadAllText(drv.Path1("OptiDriver.end")).Trim());
+			Assert.Equal("1",File.ReadAllText(drv.FilePath("OptiDriver.end")).Trim());
 		}
 		[Fact]
 		public void EndFileHoldsTheLastFailingResultAndClearLogStartsTheLogOver(){ 
-			File.WriteAllText(drv.Path1("OptiDriver.log"),"old line\n");
+			File.WriteAllText(drv.FilePath("OptiDriver.log"),"old line\n");
 			drv.Run("VISIBLE=0\nWAIT=\nFOO=1\nCLEARLOG=1\nENDFILE=1\n");
 			Assert.Equal(new[]{ "CLEARLOG,1,0,OK","ENDFILE,1,0,OK","END,Processing ended,0,OK"},drv.Log());
-			Assert.Equal("1",File.ReadAllText(drv.Path1("OptiDriver.end")).Trim());
+			Assert.Equal("1",File.ReadAllText(drv.FilePath("OptiDriver.end")).Trim());
 		}
 		[Fact]
 		public void ResultDialogIsNotShownWhenHidden(){ 
