@@ -73,7 +73,7 @@ namespace OptiDriver{
 					MessageBox.Show(txthelper.GetText(15),txthelper.GetText(1),MessageBoxButtons.OK);
 					Application.Exit();
 				}else{ Application.Exit(); }
-			}catch { }
+			}catch { Environment.ExitCode=(int)Results.ErrorOpenFile;Application.Exit(); }
 		}
 		private Results ProcessCommand(string cmd){ 
 			Results res=Results.OK;cmd=cmd.Trim();
@@ -246,8 +246,9 @@ namespace OptiDriver{
 			label4.Visible=true;
 			label4.Text=cn.ToString();
 			if(ip==""){ return Results.CommError;}
+			TcpClient client=null;
 			try{
-				TcpClient client=new TcpClient(ip,estado.IpPort);
+				client=new TcpClient(ip,estado.IpPort);
 				NetworkStream stream=client.GetStream();
 				
 				byte[] data=Encoding.ASCII.GetBytes("U");
@@ -265,6 +266,7 @@ namespace OptiDriver{
 				stream.Close();
 				client.Close();
 			}catch{ 
+				if(client!=null) client.Close();
 				res=Results.CommError;
 			}
 			label4.Visible=false;
@@ -279,10 +281,11 @@ namespace OptiDriver{
 			label4.Text=cn.ToString();
 			if(ip==""){ return Results.CommError;}
 			if(File.Exists(cmdA)){ 
+				TcpClient client=null;StreamReader sr=null;
 				try{
-					TcpClient client=new TcpClient(ip,estado.IpPort);
+					client=new TcpClient(ip,estado.IpPort);
 					NetworkStream stream=client.GetStream();
-					StreamReader sr=new StreamReader(cmdA);
+					sr=new StreamReader(cmdA);
 					
 					byte[] data=Encoding.ASCII.GetBytes("U");
 					stream.Write(data, 0, data.Length);
@@ -316,6 +319,8 @@ namespace OptiDriver{
 					stream.Close();
 					client.Close();
 				}catch{ 
+					if(sr!=null) sr.Close();
+					if(client!=null) client.Close();
 					res=Results.CommError;
 				}
 				label4.Visible=false;
@@ -390,10 +395,12 @@ namespace OptiDriver{
 			label4.Text=cn.ToString();
 			List<string> lines=null;
 			// Up to five attempts; any socket error, early close or overlong line restarts the
-			// whole exchange with a fresh line list, so a partial reply is never saved.
+			// whole exchange with a fresh line list, and a partial reply from the last failed
+			// attempt is dropped, so a partial reply is never saved.
 			while(retry!=0){ 
+				TcpClient client=null;
 				try{
-					TcpClient client=new TcpClient(ip,port);
+					client=new TcpClient(ip,port);
 					lines=new List<string>();
 					NetworkStream stream=client.GetStream();
 					stream.ReadTimeout=3000;
@@ -436,10 +443,11 @@ namespace OptiDriver{
 					client.Close();
 					retry=0;
 				}catch{
+					if(client!=null) client.Close();
 					label2.Text="Retry "+(6-retry).ToString();
 					Refresh();
 					retry--;
-					if(retry==0){ res=Results.CommError;}
+					if(retry==0){ res=Results.CommError;lines=null;}
 				}
 			}
 			try{

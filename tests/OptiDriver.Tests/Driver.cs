@@ -10,7 +10,7 @@ namespace OptiDriver.Tests{
 			return d;
 		}
 		public string FilePath(string name){ return Path.Combine(Dir,name);}
-		public void Run(string commands,params string[] args){ 
+		public int Run(string commands,params string[] args){ 
 			if(commands!=null) File.WriteAllText(FilePath(args.Length>0?args[0]:"OptiDriver.cmd"),commands);
 			ProcessStartInfo psi=new ProcessStartInfo("mono"){ WorkingDirectory=Dir};
 			psi.ArgumentList.Add(Path.Combine(Root,"src","OptiDriver","bin","Debug","net48","OptiDriver.exe"));
@@ -20,6 +20,7 @@ namespace OptiDriver.Tests{
 			bool ended=p.WaitForExit(60000);
 			if(!ended) p.Kill(true);
 			Assert.True(ended,"the program did not end by itself");
+			return p.ExitCode;
 		}
 		// The log's lines without their time stamps.
 		public string[] Log(string name="OptiDriver.log"){ 

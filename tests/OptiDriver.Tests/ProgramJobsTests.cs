@@ -27,6 +27,10 @@ namespace OptiDriver.Tests{
 			Assert.Equal(new[]{ "START,Processing started,0,OK"," , ,2,Cannot open the command file"},drv.Log());
 		}
 		[Fact]
+		public void LogThatCannotBeOpenedEndsTheRunWithAFailingExitCode(){ 
+			Assert.Equal(5,drv.Run("VISIBLE=0\n","my.cmd","nodir/my.log"));
+		}
+		[Fact]
 		public void FailStopsAtTheFirstFailingCommandAndEndFileHoldsItsNumber(){ 
 			drv.Run("VISIBLE=0\nENDFILE=1\nFAIL=1\nWAIT=x\nCLEARLOG=1\n");
 			string[] log=drv.Log();

@@ -45,6 +45,13 @@ namespace OptiDriver.Tests{
 			Assert.False(File.Exists(drv.FilePath("data.txt")));
 		}
 		[Fact]
+		public void ReplyCutShortOnEveryAttemptIsNotSaved(){ 
+			File.WriteAllText(drv.FilePath("reg/D,6,0.txt"),"one,1\n"+new string('x',3000)+"\n");
+			drv.Run(Header()+"FILE=data.txt\nCOMMAND=D6\n");
+			Assert.Equal("COMMAND,D6,4,Communication error",drv.Log()[5]);
+			Assert.False(File.Exists(drv.FilePath("data.txt")));
+		}
+		[Fact]
 		public void ReportsAreAskedForAsTheSpecSays(){ 
 			File.WriteAllText(drv.FilePath("reg/R,S,X,12,1,S,1.txt"),"spec\n");
 			File.WriteAllText(drv.FilePath("reg/R,u,Z,12,4,C,7.txt"),"user\n");
