@@ -204,9 +204,9 @@ namespace OptiDriver{
 				// SYSTEM sends the local clock in the same 14-character layout ValidDateTimeFormat
 				// checks.
 				string str=DateTime.Now.ToString("HHmmssddMMyyyy");
-				res=Upload("2,"+str+"");
+				res=Upload("2,"+str);
 			}else if(ValidDateTimeFormat(cmdA)){
-				res=Upload("2,"+cmdA+"");
+				res=Upload("2,"+cmdA);
 			}else{
 				res=Results.InvalidCmd;
 			}
@@ -232,7 +232,7 @@ namespace OptiDriver{
 					int iday=Convert.ToInt32(day);
 					int imon=Convert.ToInt32(mon);
 					int iyear=Convert.ToInt32(year);
-					DateTime dt=new DateTime(iyear,imon,iday,ihh,imm,iss);
+					new DateTime(iyear,imon,iday,ihh,imm,iss);
 					res=true;
 				}catch{ }
 			}
@@ -351,7 +351,7 @@ namespace OptiDriver{
 							string stcom="R,";
 							stcom=stcom+report.GetRepType+",";
 							stcom=stcom+report.GetMode+",";
-							stcom=stcom+((int)report.File).ToString("d")+",";
+							stcom=stcom+report.File.ToString("d")+",";
 							stcom=stcom+report.Period.ToString()+",";
 							stcom=stcom+report.GetRepPointer+",";
 							stcom=stcom+report.PointerNum.ToString();
