@@ -1,5 +1,5 @@
 namespace OptiDriver.Tests{ 
-	// Jobs 1 to 4 of shared/JOBS.md: the command file, run control, the window, the register's address.
+	// The command file, run control, the window and the register's address.
 	public class ProgramJobsTests{ 
 		Driver drv=new Driver();
 		[Fact]

@@ -1,6 +1,6 @@
 using System.Diagnostics;using System.Text;
 namespace OptiDriver.Tests{ 
-	// Jobs 4 to 9 of shared/JOBS.md, through the register stand-in in stubs/Register.
+	// Downloads, data files, reports, the clock and uploads, through the register stand-in in stubs/Register.
 	public class RegisterJobsTests : IDisposable{ 
 		Driver drv=new Driver();
 		Process register;
